@@ -150,8 +150,7 @@ namespace ResetLaunch.Tests
         {
             return form =>
             {
-                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                Assert.IsNotNull(text, "a message box was expected, not " + form.Text);
+                Assert.AreEqual("MessageBoxForm", form.GetType().Name, "a message box was expected, not " + form.Text);
                 Said.Add(Message(form));
                 form.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
             };
