@@ -194,11 +194,10 @@ namespace ResetLaunch.Tests
             {
                 combo.SelectedIndex = i;
                 Ui.Click(main, "buttonStart");
-                Assert.IsTrue(Ui.Pump(() => Ui.Sleeps(Ui.Arg + (i + 1)).Count == 1));
-                int pid = Ui.Sleeps(Ui.Arg + (i + 1))[0];
+                int pid = Ui.OneSleep(0, Ui.Arg + (i + 1));
                 Stopwatch clock = Stopwatch.StartNew();
                 Ui.Click(main, "buttonRestart");
-                Assert.IsTrue(Ui.Pump(() => Ui.Sleeps(Ui.Arg + (i + 1)).Except(new[] { pid }).Any()), combo.Text);
+                Ui.OneSleep(pid, Ui.Arg + (i + 1));
                 Assert.Less(clock.ElapsedMilliseconds, 4000, combo.Text);
             }
         }

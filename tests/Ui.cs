@@ -209,11 +209,11 @@ namespace ResetLaunch.Tests
             return found;
         }
 
-        /// <summary>Waits for exactly one test program to run other than old, and returns its id.</summary>
-        public static int OneSleep(int old = 0)
+        /// <summary>Waits for exactly one test program with option arg to run other than old, and returns its id.</summary>
+        public static int OneSleep(int old = 0, string arg = Arg)
         {
-            Assert.IsTrue(Pump(() => Sleeps().Count == 1 && Sleeps()[0] != old), "one new program expected");
-            return Sleeps()[0];
+            Assert.IsTrue(Pump(() => Sleeps(arg).Count == 1 && Sleeps(arg)[0] != old), "one new program expected: " + arg);
+            return Sleeps(arg)[0];
         }
 
         /// <summary>Ends every test program and closes every form a test left open.</summary>
