@@ -230,6 +230,7 @@ namespace ResetLaunch
             // 
             // buttonCansel
             // 
+            this.buttonCansel.CausesValidation = false;
             this.buttonCansel.Location = new System.Drawing.Point(400, 429);
             this.buttonCansel.Name = "buttonCansel";
             this.buttonCansel.Size = new System.Drawing.Size(69, 22);

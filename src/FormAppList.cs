@@ -21,6 +21,11 @@ namespace ResetLaunch
         private SetAppData EditData;
 
         /// <summary>
+        /// 複製したデータと呼び出し元のデータの対応
+        /// </summary>
+        private Dictionary<SetAppData, SetAppData> Originals = new Dictionary<SetAppData, SetAppData>();
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="FormAppList"/> class.
         /// </summary>
         public FormAppList()
@@ -34,12 +39,14 @@ namespace ResetLaunch
         /// <param name="setList">設定リストのオブジェクト</param>
         public void SetAppList(List<SetAppData> setList)
         {
-            // The entry objects themselves are shared with the caller, not copied. Edits made in
-            // this dialog change the caller's objects even if the dialog is cancelled.
+            // The dialog edits copies, so the caller's objects change only through GetAppList and
+            // stay as they were when the dialog is cancelled.
             this.AppList.Clear();
             foreach (SetAppData data in setList)
             {
-                this.AppList.Add(data);
+                SetAppData copy = data.Clone();
+                this.Originals[copy] = data;
+                this.AppList.Add(copy);
             }
         }
 
@@ -49,14 +56,29 @@ namespace ResetLaunch
         /// <returns>アプリの設定情報リスト</returns>
         public List<SetAppData> GetAppList()
         {
-            // This returns a new list holding the same entry objects. Adding to or removing from
-            // it does not change AppList.
+            // This returns a new list holding the caller's own objects, with the edits written back
+            // into them, so their running state stays with them; added entries are new objects.
+            // Adding to or removing from it does not change AppList.
             List<SetAppData> list = new List<SetAppData>();
 
             list.Clear();
             foreach (SetAppData data in this.AppList)
             {
-                list.Add(data);
+                SetAppData original;
+                if (this.Originals.TryGetValue(data, out original))
+                {
+                    original.AppId = data.AppId;
+                    original.AppName = data.AppName;
+                    original.AppFileName = data.AppFileName;
+                    original.AppOption = data.AppOption;
+                    original.AppWaitTime = data.AppWaitTime;
+                    original.ForceStop = data.ForceStop;
+                    list.Add(original);
+                }
+                else
+                {
+                    list.Add(data);
+                }
             }
 
             return list;
@@ -294,6 +316,8 @@ namespace ResetLaunch
             this.textBoxAppParam.Text = string.Empty;
             this.textBoxAppWaitTime.Text = string.Empty;
             this.checkBoxForcedStop.Checked = false;
+            // The row being edited may be the one deleted: 登録 waits for New or Edit again.
+            this.SetEditEnable(false);
         }
 
         /// <summary>
@@ -343,9 +367,10 @@ namespace ResetLaunch
             }
             catch (Exception ex)
             {
-                // e.Cancel is never set, so the focus is not held by the validation. Focus and
-                // SelectAll move the user back to the field, but buttonSet_Click can still run
-                // with the rejected text.
+                // e.Cancel holds the focus in the field while it can be edited, so buttonSet_Click
+                // does not run with the rejected text. A disabled field (validated too when Mono
+                // closes the window) does not keep the dialog open, and 取消 does not validate.
+                e.Cancel = this.textBoxAppWaitTime.Enabled;
                 MessageBox.Show(ex.Message);
                 this.textBoxAppWaitTime.Focus();
                 this.textBoxAppWaitTime.SelectAll();
@@ -362,8 +387,8 @@ namespace ResetLaunch
             this.EditData.AppName = this.textBoxAppName.Text;
             this.EditData.AppFileName = this.textBoxAppFileName.Text;
             this.EditData.AppOption = this.textBoxAppParam.Text;
-            // int.Parse throws FormatException on empty or non-numeric text. Validating shows a
-            // message but does not cancel, so this line can still receive bad input.
+            // Validating cancels on empty, non-numeric or out-of-range text, so the click never
+            // reaches this line with it.
             this.EditData.AppWaitTime = int.Parse(this.textBoxAppWaitTime.Text);
             this.EditData.ForceStop = this.checkBoxForcedStop.Checked;
             // A new entry gets AppId = Count + 1, which is larger than Count, so it takes the add
@@ -409,8 +434,7 @@ namespace ResetLaunch
         /// <param name="e">イベント情報</param>
         private void buttonCansel_Click(object sender, EventArgs e)
         {
-            // The list is not rolled back here. Entries already changed through the shared objects
-            // stay changed.
+            // Nothing is written back, so the caller's entries stay as they were.
             this.DialogResult = DialogResult.Cancel;
         }
     }

@@ -20,10 +20,10 @@ namespace ResetLaunch
         eAppWait,
     }
     /// <summary>
-    /// Signature of SetAppMode, so the wait task can marshal it onto the UI thread through
-    /// Control.Invoke.
+    /// SetAppMode for an entry rather than its index, so the wait task can marshal it onto the UI
+    /// thread through Control.Invoke and the index is looked up there, after any change to the list.
     /// </summary>
-    public delegate int AsyncAppMode(int index, bool restart);
+    public delegate int AsyncAppMode(SetAppData app, bool restart);
     public partial class FormMain : Form
     {
         private const string SetConfigFile = "SetConfig.xml";
@@ -38,7 +38,7 @@ namespace ResetLaunch
         {
             startpath = Application.StartupPath;
             InitializeComponent();
-            AppModeDelegate = new AsyncAppMode(SetAppMode);
+            AppModeDelegate = new AsyncAppMode((app, restart) => SetAppMode(appList.IndexOf(app), restart));
         }
 
         private void FormMain_Load(object sender, EventArgs e)
@@ -338,13 +338,14 @@ namespace ResetLaunch
                         }
                         // proc is captured before SetAppMode can clear AppProc, so WaitTask still
                         // holds the killed process.
-                        StartWait(app.AppProc, index, false, forceflag);
+                        StartWait(app.AppProc, app, false, forceflag);
                     }
                     catch (Exception e1)
                     {
                         MessageBox.Show(e1.Message);
                         // On a failed kill the entry is reset to Init so Start can launch it
                         // again.
+                        appList[index].AppProc.Dispose();
                         appList[index].AppProc = null;
                         appList[index].AppMode = AppStatus.eAppInit;
                     }
@@ -361,16 +362,16 @@ namespace ResetLaunch
         /// Fire-and-forget: the click handler returns at once while the wait runs on the thread
         /// pool.
         /// </summary>
-        private async void StartWait(Process proc, int index, bool restart, bool force)
+        private async void StartWait(Process proc, SetAppData app, bool restart, bool force)
         {
             //非同期処理開始
             //必要であれば、ここの戻り値でawait可能
             await Task.Run(() =>
             {
-                return WaitTask(proc, index, restart, force);
+                return WaitTask(proc, app, restart, force);
             });
         }
-        private async Task WaitTask(Process proc, int index, bool restart, bool force)
+        private async Task WaitTask(Process proc, SetAppData app, bool restart, bool force)
         {
             //非同期で実行する（非同期メソッドではないので、一工夫必要）
             await Task.Run(() =>
@@ -388,7 +389,7 @@ namespace ResetLaunch
                     }
                 }
                 // ここでGUI操作
-                int setwait = (int)Invoke(AppModeDelegate, index, restart);
+                int setwait = (int)Invoke(AppModeDelegate, app, restart);
 
                 if (restart)
                 {
@@ -398,7 +399,7 @@ namespace ResetLaunch
                     Thread.Sleep((setwait * 1000));
                     // The second Invoke finds the entry in Wait, disposes the old process and
                     // relaunches it.
-                    Invoke(AppModeDelegate, index, restart);
+                    Invoke(AppModeDelegate, app, restart);
                 }
                 return;
             });
@@ -411,6 +412,12 @@ namespace ResetLaunch
         private int SetAppMode(int index, bool restart)
         {
             int wait = 0;
+
+            // The entry was deleted while its wait ran: it is neither changed nor restarted.
+            if (index < 0)
+            {
+                return wait;
+            }
 
             // アプリ状態によって操作が異なる
             switch (appList[index].AppMode)
@@ -518,11 +525,12 @@ namespace ResetLaunch
                         }
                         // restart true makes WaitTask invoke SetAppMode twice: once to Wait, then
                         // again after the delay to relaunch.
-                        StartWait(app.AppProc, index, true, forceflag);
+                        StartWait(app.AppProc, app, true, forceflag);
                     }
                     catch (Exception e1)
                     {
                         MessageBox.Show(e1.Message);
+                        appList[index].AppProc.Dispose();
                         appList[index].AppProc = null;
                         appList[index].AppMode = AppStatus.eAppInit;
                     }

@@ -31,6 +31,14 @@ namespace ResetLaunch
         }
 
         /// <summary>
+        /// A copy of every field, so that it can be edited apart from this item.
+        /// </summary>
+        public SetAppData Clone()
+        {
+            return (SetAppData)MemberwiseClone();
+        }
+
+        /// <summary>
         /// Sorts by AppId only, so items with equal IDs compare as equal; a null argument sorts
         /// before this item, and an object of another type throws InvalidCastException.
         /// </summary>

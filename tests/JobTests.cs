@@ -90,8 +90,11 @@ namespace ResetLaunch.Tests
             combo.SelectedIndex = 1;
             Ui.Run(() => Ui.Click(main, "buttonRegist"), list =>
             {
+                // 登録 is locked again once the row being edited is deleted.
                 Ui.Find<ListView>(list, "listViewApp").Items[0].Selected = true;
+                Ui.Click(list, "buttonEdit");
                 Ui.Click(list, "buttonDelete");
+                Ui.Click(list, "buttonSet");
                 Ui.Click(list, "buttonSave");
             });
             CollectionAssert.AreEqual(new[] { "Id=1 Name=two FileName=/bin/two Option= WaitTime=0 ForceStop=False" }, Saved(dir));
@@ -102,10 +105,16 @@ namespace ResetLaunch.Tests
             Ui.Run(() => Ui.Click(main, "buttonRegist"), list =>
             {
                 AddEntry(list, "three", "/bin/three", "", "1", false);
+                Ui.Find<ListView>(list, "listViewApp").Items[0].Selected = true;
+                Ui.Click(list, "buttonEdit");
+                Ui.Find<TextBox>(list, "textBoxAppName").Text = "dos";
+                Ui.Click(list, "buttonSet");
                 Ui.Click(list, "buttonCansel");
             });
             Assert.AreEqual(before, File.ReadAllText(Path.Combine(dir, "AppList.xml")));
             CollectionAssert.AreEqual(new[] { "two" }, combo.Items);
+            Ui.Run(() => Ui.Click(main, "buttonRegist"), list => Ui.Click(list, "buttonSave"));
+            Assert.AreEqual(before, File.ReadAllText(Path.Combine(dir, "AppList.xml")));
         }
 
         [Test]
@@ -118,16 +127,22 @@ namespace ResetLaunch.Tests
             {
                 Ui.Click(list, "buttonAdd");
                 TextBox wait = Ui.Find<TextBox>(list, "textBoxAppWaitTime");
-                TextBox name = Ui.Find<TextBox>(list, "textBoxAppName");
                 wait.Focus();
                 foreach (string text in new[] { "", "x", "-1", "3601", "3600" })
                 {
-                    // A rejected value leaves the focus in the field, so the next one is typed there.
+                    // A rejected value keeps the focus in the field and 登録 does nothing, so the next one is typed there.
                     wait.Text = text;
-                    Ui.Run(() => name.Focus(), text == "3600" ? new Action<Form>[0] : new[] { Ui.Ok });
+                    Ui.Run(() => Ui.MouseClick(list, "buttonSet"), text == "3600" ? new Action<Form>[0] : new[] { Ui.Ok });
                     Assert.AreEqual(text != "3600", wait.Focused, text);
+                    Assert.AreEqual(text == "3600" ? 1 : 0, Ui.Find<ListView>(list, "listViewApp").Items.Count, text);
                 }
-                Ui.Click(list, "buttonCansel");
+
+                // 取消 still closes the dialog while the field holds a rejected value.
+                Ui.Click(list, "buttonAdd");
+                wait.Focus();
+                wait.Text = "x";
+                Ui.MouseClick(list, "buttonCansel");
+                Assert.AreEqual(DialogResult.Cancel, list.DialogResult);
             });
             CollectionAssert.AreEqual(new[] { notANumber, notANumber, "再起動待ち時間の値が誤っています", "再起動待ち時間は3600秒以内にして下さい" }, Ui.Said);
         }
@@ -172,13 +187,21 @@ namespace ResetLaunch.Tests
         [Test]
         public void RestartWaitsTheEntrysTimeThenStartsItAgain()
         {
-            FormMain main = Ui.Open(Ui.Folder(Ui.App(1, "sleeper", 1, false)));
+            FormMain main = Ui.Open(Ui.Folder(Ui.App(1, "other", 0, false, 1), Ui.App(2, "sleeper", 1, false, 2)));
+            Ui.Find<ComboBox>(main, "comboBoxAppList").SelectedIndex = 1;
             Ui.Click(main, "buttonStart");
-            int pid = Ui.OneSleep();
+            int pid = Ui.OneSleep(0, Ui.Arg + 2);
 
             Stopwatch clock = Stopwatch.StartNew();
             Ui.Click(main, "buttonRestart");
-            Ui.OneSleep(pid);
+            // The entry above it is deleted while the restart waits: the wait keeps to its own entry.
+            Ui.Run(() => Ui.Click(main, "buttonRegist"), list =>
+            {
+                Ui.Find<ListView>(list, "listViewApp").Items[0].Selected = true;
+                Ui.Click(list, "buttonDelete");
+                Ui.Click(list, "buttonSave");
+            });
+            Ui.OneSleep(pid, Ui.Arg + 2);
 
             Assert.GreaterOrEqual(clock.ElapsedMilliseconds, 1000);
         }

@@ -13,7 +13,8 @@ namespace ResetLaunch.Tests
     /// <summary>
     /// Drives the program's own forms under Mono as a user would. Modal dialogs (message boxes,
     /// FormAppList, FormConfig) are answered in the order they open by a timer that runs in their
-    /// message loops; a dialog with no answer left is closed and fails the test.
+    /// message loops; a dialog with no answer left, or whose answer fails, is cancelled through its
+    /// DialogResult (Close would validate its fields first under Mono) and fails the test.
     /// </summary>
     static class Ui
     {
@@ -121,7 +122,7 @@ namespace ResetLaunch.Tests
             if (answers.Count == 0)
             {
                 errors.Add("unexpected dialog: " + Message(form));
-                form.BeginInvoke((Action)form.Close);
+                form.BeginInvoke((Action)(() => form.DialogResult = DialogResult.Cancel));
                 return;
             }
             Action<Form> reply = answers.Dequeue();
@@ -134,7 +135,7 @@ namespace ResetLaunch.Tests
                 catch (Exception ex)
                 {
                     errors.Add(ex.ToString());
-                    form.Close();
+                    form.DialogResult = DialogResult.Cancel;
                 }
             }));
         }
@@ -164,6 +165,21 @@ namespace ResetLaunch.Tests
         public static void Click(Control parent, string name)
         {
             Find<Button>(parent, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Presses and releases the mouse on a button as a user does, so that the field left behind
+        /// is validated first (PerformClick skips that under Mono).
+        /// </summary>
+        public static void MouseClick(Control parent, string name)
+        {
+            Button button = Find<Button>(parent, name);
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int message in new[] { 0x201, 0x202 })
+            {
+                // WM_LBUTTONDOWN with the left button held, then WM_LBUTTONUP, both at (5, 5).
+                wndProc.Invoke(button, new object[] { System.Windows.Forms.Message.Create(button.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)0x50005) });
+            }
         }
 
         /// <summary>Keeps the message loop running until done holds or ms have passed; returns done.</summary>
