@@ -50,30 +50,30 @@ namespace ResetLaunch
                 System.Xml.Linq.XElement xml_appdata = new System.Xml.Linq.XElement(XmlAppData);
 
                 // アプリケーションID
-                System.Xml.Linq.XElement xml_appid = new System.Xml.Linq.XElement(XmlAppId);
-                xml_appid.Value = item.AppId.ToString();
-                xml_appdata.Add(xml_appid);
+                System.Xml.Linq.XElement xml_field = new System.Xml.Linq.XElement(XmlAppId);
+                xml_field.Value = item.AppId.ToString();
+                xml_appdata.Add(xml_field);
                 // アプリケーション名称
-                xml_appid = new System.Xml.Linq.XElement(XmlAppName);
-                xml_appid.Value = item.AppName;
-                xml_appdata.Add(xml_appid);
+                xml_field = new System.Xml.Linq.XElement(XmlAppName);
+                xml_field.Value = item.AppName;
+                xml_appdata.Add(xml_field);
                 // アプリケーションファイル名
-                xml_appid = new System.Xml.Linq.XElement(XmlAppFileName);
-                xml_appid.Value = item.AppFileName;
-                xml_appdata.Add(xml_appid);
+                xml_field = new System.Xml.Linq.XElement(XmlAppFileName);
+                xml_field.Value = item.AppFileName;
+                xml_appdata.Add(xml_field);
                 // アプリケーションオプション
-                xml_appid = new System.Xml.Linq.XElement(XmlAppOption);
-                xml_appid.Value = item.AppOption;
-                xml_appdata.Add(xml_appid);
+                xml_field = new System.Xml.Linq.XElement(XmlAppOption);
+                xml_field.Value = item.AppOption;
+                xml_appdata.Add(xml_field);
                 // アプリケーション起動待ち時間
-                xml_appid = new System.Xml.Linq.XElement(XmlAppWaitTime);
-                xml_appid.Value = item.AppWaitTime.ToString();
-                xml_appdata.Add(xml_appid);
+                xml_field = new System.Xml.Linq.XElement(XmlAppWaitTime);
+                xml_field.Value = item.AppWaitTime.ToString();
+                xml_appdata.Add(xml_field);
                 // アプリケーション強制停止モード
-                xml_appid = new System.Xml.Linq.XElement(XmlForceStop);
+                xml_field = new System.Xml.Linq.XElement(XmlForceStop);
                 // Bool.ToString writes "True" or "False", which Boolean.Parse in Load reads back.
-                xml_appid.Value = item.ForceStop.ToString();
-                xml_appdata.Add(xml_appid);
+                xml_field.Value = item.ForceStop.ToString();
+                xml_appdata.Add(xml_field);
 
                 // ルート要素に追加
                 root.Add(xml_appdata);
@@ -125,29 +125,29 @@ namespace ResetLaunch
                 SetAppData appitem = new SetAppData();
 
                 // アプリケーションID
-                System.Xml.Linq.XElement xml_appid = xml_appdata.Element(XmlAppId);
+                System.Xml.Linq.XElement xml_field = xml_appdata.Element(XmlAppId);
                 // A missing element keeps the constructor default, but an element with non-numeric
                 // text makes Int32.Parse throw, and the items added before it stay in the list.
-                if(xml_appid != null) appitem.AppId = Int32.Parse(xml_appid.Value);
+                if(xml_field != null) appitem.AppId = Int32.Parse(xml_field.Value);
                 // アプリケーション名称
-                xml_appid = xml_appdata.Element(XmlAppName);
-                if (xml_appid != null) appitem.AppName = xml_appid.Value;
+                xml_field = xml_appdata.Element(XmlAppName);
+                if (xml_field != null) appitem.AppName = xml_field.Value;
                 // アプリケーションファイル名
-                xml_appid = xml_appdata.Element(XmlAppFileName);
-                if (xml_appid != null) appitem.AppFileName = xml_appid.Value;
+                xml_field = xml_appdata.Element(XmlAppFileName);
+                if (xml_field != null) appitem.AppFileName = xml_field.Value;
                 // アプリケーションオプション
-                xml_appid = xml_appdata.Element(XmlAppOption);
-                if (xml_appid != null) appitem.AppOption = xml_appid.Value;
+                xml_field = xml_appdata.Element(XmlAppOption);
+                if (xml_field != null) appitem.AppOption = xml_field.Value;
                 // アプリケーション起動待ち時間
-                xml_appid = xml_appdata.Element(XmlAppWaitTime);
+                xml_field = xml_appdata.Element(XmlAppWaitTime);
                 // The wait time is stored as a plain integer with no range check; a negative or
                 // huge value is accepted as written.
-                if (xml_appid != null) appitem.AppWaitTime = Int32.Parse(xml_appid.Value);
+                if (xml_field != null) appitem.AppWaitTime = Int32.Parse(xml_field.Value);
                 // アプリケーション強制停止モード
-                xml_appid = xml_appdata.Element(XmlForceStop);
+                xml_field = xml_appdata.Element(XmlForceStop);
                 // Boolean.Parse accepts "True" or "False" in any case, with surrounding spaces;
                 // any other text such as "1" throws FormatException.
-                if (xml_appid != null) appitem.ForceStop = Boolean.Parse(xml_appid.Value);
+                if (xml_field != null) appitem.ForceStop = Boolean.Parse(xml_field.Value);
 
                 // 起動アプリケーションリストに挿入
                 XmlAppList.Add(appitem);

@@ -34,26 +34,26 @@ namespace ResetLaunch
             {
                 XDocument doc = new XDocument();
                 XElement root = new XElement(XmlRoot);
-                XElement bigents = new XElement(XmlStartBtn);
+                XElement element = new XElement(XmlStartBtn);
                 // Key masks are saved as decimal integers, e.g. Ctrl+Alt as "6".
-                bigents.SetValue(confXml.StartBtn.KeyConf.ToString());
-                root.Add(bigents);
-                bigents = new XElement(XmlStopBtn);
-                bigents.SetValue(confXml.StopBtn.KeyConf.ToString());
-                root.Add(bigents);
-                bigents = new XElement(XmlRestartBtn);
-                bigents.SetValue(confXml.RestartBtn.KeyConf.ToString());
-                root.Add(bigents);
-                bigents = new XElement(XmlUseLocation);
+                element.SetValue(confXml.StartBtn.KeyConf.ToString());
+                root.Add(element);
+                element = new XElement(XmlStopBtn);
+                element.SetValue(confXml.StopBtn.KeyConf.ToString());
+                root.Add(element);
+                element = new XElement(XmlRestartBtn);
+                element.SetValue(confXml.RestartBtn.KeyConf.ToString());
+                root.Add(element);
+                element = new XElement(XmlUseLocation);
                 // bool.ToString writes "True" or "False", which bool.Parse accepts on load.
-                bigents.SetValue(confXml.UseLocation.ToString());
-                root.Add(bigents);
-                bigents = new XElement(XmlLocationX);
-                bigents.SetValue(confXml.Location.X);
-                root.Add(bigents);
-                bigents = new XElement(XmlLocationY);
-                bigents.SetValue(confXml.Location.Y);
-                root.Add(bigents);
+                element.SetValue(confXml.UseLocation.ToString());
+                root.Add(element);
+                element = new XElement(XmlLocationX);
+                element.SetValue(confXml.Location.X);
+                root.Add(element);
+                element = new XElement(XmlLocationY);
+                element.SetValue(confXml.Location.Y);
+                root.Add(element);
 
                 doc.Add(root);
                 doc.Save(filename);
@@ -74,39 +74,39 @@ namespace ResetLaunch
                 // A file without a ConfigData root makes root null, and the following Element call
                 // throws.
                 XElement root = doc.Element(XmlRoot);
-                XElement ents = root.Element(XmlStartBtn);
-                if (ents != null)
+                XElement element = root.Element(XmlStartBtn);
+                if (element != null)
                 {
                     // A non-numeric value throws FormatException, which the caller shows before
                     // falling back to defaults.
-                    confXml.StartBtn.KeyConf = int.Parse(ents.Value);
+                    confXml.StartBtn.KeyConf = int.Parse(element.Value);
                 }
-                ents = root.Element(XmlStopBtn);
-                if (ents != null)
+                element = root.Element(XmlStopBtn);
+                if (element != null)
                 {
-                    confXml.StopBtn.KeyConf = int.Parse(ents.Value);
+                    confXml.StopBtn.KeyConf = int.Parse(element.Value);
                 }
-                ents = root.Element(XmlRestartBtn);
-                if (ents != null)
+                element = root.Element(XmlRestartBtn);
+                if (element != null)
                 {
-                    confXml.RestartBtn.KeyConf = int.Parse(ents.Value);
+                    confXml.RestartBtn.KeyConf = int.Parse(element.Value);
                 }
-                ents = root.Element(XmlUseLocation);
-                if (ents != null)
+                element = root.Element(XmlUseLocation);
+                if (element != null)
                 {
-                    confXml.UseLocation = bool.Parse(ents.Value);
+                    confXml.UseLocation = bool.Parse(element.Value);
                 }
-                ents = root.Element(XmlLocationX);
-                if (ents != null)
+                element = root.Element(XmlLocationX);
+                if (element != null)
                 {
                     // Point is a struct field, so setting X here changes the stored location in
                     // place.
-                    confXml.Location.X = int.Parse(ents.Value);
+                    confXml.Location.X = int.Parse(element.Value);
                 }
-                ents = root.Element(XmlLocationY);
-                if (ents != null)
+                element = root.Element(XmlLocationY);
+                if (element != null)
                 {
-                    confXml.Location.Y = int.Parse(ents.Value);
+                    confXml.Location.Y = int.Parse(element.Value);
                 }
             }
             catch (Exception e)
