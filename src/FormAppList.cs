@@ -61,7 +61,6 @@ namespace ResetLaunch
             // Adding to or removing from it does not change AppList.
             List<SetAppData> list = new List<SetAppData>();
 
-            list.Clear();
             foreach (SetAppData data in this.AppList)
             {
                 SetAppData original;

@@ -263,8 +263,6 @@ namespace ResetLaunch
                     {
                         app.AppProc = proc;
                         app.AppMode = AppStatus.eAppAct;
-                        // SetAppData is stored back, which also covers it being a value type.
-                        appList[index] = app;
                     }
                     else
                     {
@@ -396,7 +394,7 @@ namespace ResetLaunch
                     // setwait is in seconds, so a wait time of 5 sleeps 5000 ms on the worker
                     // thread. A -1 from a second call on the Act state would throw here; the first
                     // call on Stop never returns it.
-                    Thread.Sleep((setwait * 1000));
+                    Thread.Sleep(setwait * 1000);
                     // The second Invoke finds the entry in Wait, disposes the old process and
                     // relaunches it.
                     Invoke(AppModeDelegate, app, restart);
